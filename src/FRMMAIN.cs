@@ -759,14 +759,14 @@ namespace Normalization
             DataGridView g = GridFD;
             if (g.RowCount > 0)
             {
-                // The dependency is found through its display text in the current cell. The grid's
+                // The dependency is found through its display text in the current row. The grid's
                 // own row order is used and is not tied to an index in FDList.
-                FD fd = FDGetObject(g.CurrentCell.Value.ToString(), FDList);
+                FD fd = FDGetObject(g.Rows[g.CurrentCell.RowIndex].Cells[colFD.Name].Value.ToString(), FDList);
 
                 frmFD f = new frmFD(attrList, this, fd);
                 f.ShowDialog(this);
 
-                g.CurrentCell.Value = fd.ToString();
+                g.Rows[g.CurrentCell.RowIndex].Cells[colFD.Name].Value = fd.ToString();
                 if (fd.IsTrivial)
                     g.Rows[g.CurrentCell.RowIndex].Cells[colTet.Name].Value = "√";
                 else

@@ -322,8 +322,7 @@ namespace Normalization
                     var o = new frmOut(Text, true, frmmain);
                     o.AddOut("The\n\n\"" + fd + "\"\n\nfunctional dependency is trivial, thus it is not used for decompositions.");
 
-                    // This marks the current row, which may differ from the ticked FD row.
-                    gridFD.Rows[gridFD.CurrentCell.RowIndex].Cells["colFDX"].Value = "X";
+                    gridFD.Rows[idxFD].Cells["colFDX"].Value = "X";
                     o.ShowDialog(this);
                     o.Dispose();
                     return;
@@ -336,7 +335,7 @@ namespace Normalization
                     {
                         var o = new frmOut(Text, true, frmmain);
                         o.AddOut("The\n\n\"" + fd + "\"\n\nfunctional dependency contains a candidate key in its left part, thus it does not violate the BCNF and is not used for decompositions.");
-                        gridFD.Rows[gridFD.CurrentCell.RowIndex].Cells["colFDX"].Value = "X";
+                        gridFD.Rows[idxFD].Cells["colFDX"].Value = "X";
                         o.ShowDialog(this);
                         o.Dispose();
                         return;
@@ -353,7 +352,7 @@ namespace Normalization
                         var o = new frmOut(Text, true, frmmain);
                         o.AddOut("The\n\n\"" + fd + "\"\n\nfunctional dependency contains a candidate key of the " +
                                  rel.Name + " relation, thus it can't decompose it.");
-                        gridFD.Rows[gridFD.CurrentCell.RowIndex].Cells["colFDX"].Value = "X";
+                        gridFD.Rows[idxFD].Cells["colFDX"].Value = "X";
                         o.ShowDialog(this);
                         o.Dispose();
                         return;

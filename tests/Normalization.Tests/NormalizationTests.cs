@@ -197,5 +197,33 @@ namespace Normalization.Tests
                 Assert.Equal(new[] { "A → B" }, App.Column(App.FDs(main), "colFD"));
             });
         }
+
+        [Fact]
+        public void ARefusedDependencyInStepsIsMarkedOnItsOwnRow()
+        {
+            App.Run(main =>
+            {
+                App.Open(main, "A B C", "A,B>A", "A>B", "C>A");
+                var texts = new List<string>();
+                List<string> marks = null;
+                App.Answer(() => App.Call(main, "mnuBCNFinSteps_Click"),
+                    f =>
+                    {
+                        DataGridView g = App.Get<DataGridView>(f, "GridFD");
+                        foreach (int row in new[] { 0, 2 })
+                        {
+                            Tick(f, "GridFD", row);
+                            g.CurrentCell = g[2, 1];
+                            App.Answer(() => App.Click(f, "btnDecompose"), App.Read(texts));
+                        }
+                        marks = App.Column(g, "colFDX");
+                        App.Click(f, "btnExit");
+                    });
+
+                Assert.Equal("The\n\n\"A, B → A\"\n\nfunctional dependency is trivial, thus it is not used for decompositions.", texts[0]);
+                Assert.Equal("The\n\n\"C → A\"\n\nfunctional dependency contains a candidate key in its left part, thus it does not violate the BCNF and is not used for decompositions.", texts[1]);
+                Assert.Equal(new[] { "X", "", "X" }, marks);
+            });
+        }
     }
 }

@@ -186,6 +186,26 @@ namespace Normalization.Tests
         }
 
         [Fact]
+        public void EditingADependencyFromTheTriColumnEditsThatRow()
+        {
+            App.Run(main =>
+            {
+                App.Open(main, "A B C", "A>B", "B>C");
+                App.FDs(main).CurrentCell = App.FDs(main)["colTet", 1];
+                App.Answer(() => App.Call(main, "GridFD_CellDoubleClick", new DataGridViewCellEventArgs(1, 1)),
+                    f =>
+                    {
+                        Tick(f, "GridR", "B");
+                        App.Click(f, "btnOK");
+                    });
+
+                Assert.Equal(new[] { "A → B", "B → B, C" }, App.Column(App.FDs(main), "colFD"));
+                Assert.Equal(new[] { "", "" }, App.Column(App.FDs(main), "colTet"));
+                Assert.Equal("B → B, C", main.FDGetObject((int)App.FDs(main).Rows[1].Cells["colID"].Value).ToString());
+            });
+        }
+
+        [Fact]
         public void DeletingADependencyAsksFirst()
         {
             App.Run(main =>
