@@ -155,18 +155,20 @@ namespace Normalization
 
         private void Edit()
         {
-            // fdEdit is cleared and refilled in place, so the caller's object changes even when
-            // the duplicate check below fails and the dialog stays open.
-            fdEdit.Reset();
-            AddAttributes(fdEdit);
+            // The ticks are checked on a new object first, and fdEdit is cleared and refilled in
+            // place only when the duplicate check below passes.
+            var fd = new FD();
+            AddAttributes(fd);
             // The dependency's own ID is passed so that it is not reported as a duplicate of
             // itself.
-            if (frmmain.FDExists(fdEdit, frmmain.FDGetID(fdEdit)))
+            if (frmmain.FDExists(fd, frmmain.FDGetID(fdEdit)))
             {
                 MessageBox.Show("A similar functional dependency already exists.", Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
+                fdEdit.Reset();
+                AddAttributes(fdEdit);
                 if (toSave)
                     frmmain.SaveOn();
                 Close();

@@ -202,6 +202,22 @@ namespace Normalization.Tests
                 Assert.Equal(new[] { "A → B", "B → B, C" }, App.Column(App.FDs(main), "colFD"));
                 Assert.Equal(new[] { "", "" }, App.Column(App.FDs(main), "colTet"));
                 Assert.Equal("B → B, C", main.FDGetObject((int)App.FDs(main).Rows[1].Cells["colID"].Value).ToString());
+
+                // An edit that matches another dependency is refused and leaves the row as it was.
+                var texts = new List<string>();
+                App.Answer(() => App.Call(main, "btnFDEdit_Click"),
+                    f =>
+                    {
+                        Tick(f, "GridL", "A");
+                        Tick(f, "GridL", "B");
+                        Tick(f, "GridR", "C");
+                        App.Click(f, "btnOK");
+                        App.Click(f, "btnExit");
+                    },
+                    App.Read(texts));
+
+                Assert.Equal(new[] { "A similar functional dependency already exists." }, texts);
+                Assert.Equal(new[] { "A → B", "B → B, C" }, App.Column(App.FDs(main), "colFD"));
             });
         }
 
