@@ -487,8 +487,8 @@ namespace Normalization
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            // The export is plain text with each line break turned into <br>.
-            var pre = txtOut.Text.Replace(Environment.NewLine, "<br>");
+            // The export is the text, HTML-encoded, with each line break turned into <br>.
+            var pre = System.Net.WebUtility.HtmlEncode(txtOut.Text).Replace(Environment.NewLine, "<br>");
 
             var fileOut = new StreamWriter("output.htm", false, Encoding.UTF8);
             fileOut.WriteLine(pre);

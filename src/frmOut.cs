@@ -129,7 +129,7 @@ namespace Normalization
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            string s = txtOut.Text.Replace(Environment.NewLine, "<br>");
+            string s = System.Net.WebUtility.HtmlEncode(txtOut.Text).Replace(Environment.NewLine, "<br>");
 
             StreamWriter sw = new StreamWriter("output.htm", false, Encoding.UTF8);
             sw.WriteLine(s);
