@@ -29,8 +29,8 @@ namespace Normalization
 
             frmout = new frmOut("Decomposition preview", true, frmmain);
 
-            // Keys are computed once for the full attribute set. Later FD edits do not refresh
-            // keyList or txtKeys.
+            // Keys are computed here for the full attribute set, and again by UpdateExcludedFD
+            // before each decomposition, so FDs added, edited or deleted in this form count.
             keyList = frmmain.KeysGet(FDList, attrList, false);
 
             var lKeys = new List<string>();
@@ -617,14 +617,14 @@ namespace Normalization
 
         /// <summary>
         /// A relation is marked BCNF when no non-excluded FD lies wholly inside it while covering
-        /// fewer attributes than the relation. Relations already marked BCNF or excluded are never
-        /// rechecked. With no FDs, nothing is marked.
+        /// fewer attributes than the relation. Every relation but the excluded ones is checked
+        /// again, since FDs may have been added or edited. With no FDs, nothing is marked.
         /// </summary>
         private void CheckBCNF()
         {
             for (var i = 0; i < relList.Count; i++)
             {
-                if (relList[i].IsBCNF | relList[i].Excluded) continue;
+                if (relList[i].Excluded) continue;
 
                 foreach (var fd in FDList)
                 {
@@ -666,14 +666,17 @@ namespace Normalization
         }
 
         /// <summary>
-        /// Flags are only set here, never cleared. Trivial FDs and FDs whose left side contains a
-        /// full-relation key are excluded.
+        /// The keys are found again for the FDs as they are now, and the flags are set anew: trivial
+        /// FDs and FDs whose left side contains a full-relation key are excluded.
         /// </summary>
         private void UpdateExcludedFD()
         {
+            keyList.Clear();
+            keyList.AddRange(frmmain.KeysGet(FDList, attrList, false));
+            txtKeys.Text = string.Join("   ", keyList.Select(k => k.ToString()).OrderBy(k => k));
+
             foreach (var fd in FDList)
-                if (fd.IsTrivial)
-                    fd.Excluded = true;
+                fd.Excluded = fd.IsTrivial;
 
             foreach (var fd in FDList)
                 foreach (var key in keyList)
