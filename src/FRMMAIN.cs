@@ -236,9 +236,10 @@ namespace Normalization
                 scFilename = Path.GetFileNameWithoutExtension(fullpath);
                 path = fullpath;
 
-                StreamReader r = new StreamReader(path, Encoding.UTF8);
+                using StreamReader r = new StreamReader(path, Encoding.UTF8);
                 // The first line must be "NOR". The second line is read and skipped, and the rest
-                // is parsed with int.Parse and bool.Parse, so a malformed file throws.
+                // is parsed with int.Parse and bool.Parse, so a malformed file throws a
+                // FormatException, which mnuLoad_Click reports; the using closes the file then too.
                 if (r.ReadLine() != "NOR")
                 {
                     MessageBox.Show("Invalid file format.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -378,7 +379,16 @@ namespace Normalization
                 return;
 
             if (openFile.ShowDialog(this) == DialogResult.OK && openFile.FileName != "")
-                scLoad(openFile.FileName, false);
+            {
+                try
+                {
+                    scLoad(openFile.FileName, false);
+                }
+                catch (FormatException)
+                {
+                    MessageBox.Show("Invalid file format.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
+            }
             openFile.Dispose();
         }
 
