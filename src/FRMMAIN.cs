@@ -233,10 +233,7 @@ namespace Normalization
             }
             else
             {
-                scFilename = Path.GetFileNameWithoutExtension(fullpath);
-                path = fullpath;
-
-                using StreamReader r = new StreamReader(path, Encoding.UTF8);
+                using StreamReader r = new StreamReader(fullpath, Encoding.UTF8);
                 // The first line must be "NOR". The second line is read and skipped, and the rest
                 // is parsed with int.Parse and bool.Parse, so a malformed file throws a
                 // FormatException, which mnuLoad_Click reports; the using closes the file then too.
@@ -246,6 +243,10 @@ namespace Normalization
                     r.Close();
                     return;
                 }
+                // The name and path change only now, so when a file is refused, Save still writes
+                // the scheme shown to its own file.
+                scFilename = Path.GetFileNameWithoutExtension(fullpath);
+                path = fullpath;
                 r.ReadLine();
                 scDescription = r.ReadLine();
                 int c = int.Parse(r.ReadLine());

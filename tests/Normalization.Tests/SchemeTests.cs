@@ -82,6 +82,11 @@ namespace Normalization.Tests
 
                 Assert.Equal(new[] { "Invalid file format." }, texts);
                 Assert.Equal(2, App.Attrs(main).RowCount);
+
+                // Saving the scheme still shown writes its own file, not the refused one.
+                main.SaveOn();
+                App.Call(main, "mnuSave_Click");
+                Assert.Equal("hello\n", File.ReadAllText(path));
             });
         }
 
