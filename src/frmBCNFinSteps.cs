@@ -40,8 +40,7 @@ namespace Normalization
 
             lKeys.Sort();
 
-            var Keys = string.Join("   ", lKeys);
-            txtKeys.Text = Keys;
+            txtKeys.Text = string.Join("   ", lKeys);
 
             // Names built from Relation.aa in this form start from the same point each time the
             // form is opened.
@@ -133,7 +132,6 @@ namespace Normalization
             gridFD.Columns["colFD"].Width = gridFD.Width*195/363;
             gridFD.Columns["colTet"].Width = gridFD.Width*50/363;
 
-            gridFD = GridFD;
             foreach (var fd in FDList)
             {
                 gridFD.Rows.Add();
@@ -163,16 +161,12 @@ namespace Normalization
             // ignored.
             if ((e.RowIndex == -1) | (e.ColumnIndex != 2)) return;
 
-            var gridrel = GridRel;
-
             var outForm = new frmOut("Relations", true, frmmain);
             outForm.AddOut(relList[e.RowIndex] + "\n\n");
 
             outForm.AddOut("Candidate keys:\n\n");
 
-            var l = new List<Key>();
-
-            l = frmmain.KeysGet(FDList, relList[e.RowIndex].GetList(), false);
+            var l = frmmain.KeysGet(FDList, relList[e.RowIndex].GetList(), false);
 
             foreach (var key in l)
                 outForm.AddOut(key.ToString() + "\n\n");
@@ -341,8 +335,7 @@ namespace Normalization
                         return;
                     }
 
-                var kl = new List<Key>();
-                kl = frmmain.KeysGet(FDList, rel.GetList(), false);
+                var kl = frmmain.KeysGet(FDList, rel.GetList(), false);
 
                 // This repeats the test against keys computed for the chosen relation only, not
                 // the full attribute set.
@@ -379,8 +372,7 @@ namespace Normalization
                     kOut1.AddToKey(fd.GetLeft());
                     RelOut1.SetKey(kOut1);
 
-                    var Keys = new List<Key>();
-                    Keys = frmmain.KeysGet(FDList, RelOut2.GetList(), false);
+                    var Keys = frmmain.KeysGet(FDList, RelOut2.GetList(), false);
 
                     // R2 takes the first key found for its attributes, so KeysGet must return at
                     // least one.
@@ -422,8 +414,6 @@ namespace Normalization
                         // decomposed again.
                         rel.IsBCNF = false;
                         rel.Excluded = true;
-
-                        gridRel = GridRel;
 
                         gridRel.Rows.Add(2);
                         gridRel.Rows[gridRel.RowCount - 2].Cells["colRelSel"].Value = "";

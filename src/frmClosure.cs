@@ -55,8 +55,8 @@ namespace Normalization
             g.Columns["colName"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
             //DIMENSÕES DA COLUNA DO GRID
-            g.Columns["colSel"].Width = (int)((g.Width * 50) / 363);
-            g.Columns["colName"].Width = (int)((g.Width * 295) / 363);
+            g.Columns["colSel"].Width = (g.Width * 50) / 363;
+            g.Columns["colName"].Width = (g.Width * 295) / 363;
 
             //POPULA TABELA COM OS DADOS
             foreach (Attr att in this.attrList)
@@ -248,9 +248,7 @@ namespace Normalization
                 // relation, so X is at least a superkey.
                 if (strAttr.Count == this.attrList.Count)
                 {
-                    List<Key> Keys = new List<Key>();
-
-                    Keys = this.frmmain.KeysGet(this.FDList, this.attrList, false);
+                    List<Key> Keys = this.frmmain.KeysGet(this.FDList, this.attrList, false);
 
                     Key kAux = new Key();
                     foreach (Key key in Keys)
