@@ -57,18 +57,16 @@ namespace Normalization
         
         private void Update_txtFD()
         {
-            var GridLeft = GridL;
-            var GridRight = GridR;
             bool HasLeftAttribute = false;
             bool HasRightAttribute = false;
-            for (int I = 0; I <= GridLeft.RowCount - 1; I++)
+            for (int I = 0; I <= GridL.RowCount - 1; I++)
             {
                 // Both grids are filled from the same attrList in frmFD_Load, so they have equal
                 // row counts and one index can walk both; adding rows to only one grid would break
                 // this.
-                if (GridLeft.Rows[I].Cells["colSelL"].Value.ToString() == "√")
+                if (GridL.Rows[I].Cells["colSelL"].Value.ToString() == "√")
                     HasLeftAttribute = true;
-                if (GridRight.Rows[I].Cells["colSelR"].Value.ToString() == "√")
+                if (GridR.Rows[I].Cells["colSelR"].Value.ToString() == "√")
                     HasRightAttribute = true;
             }
 
@@ -114,17 +112,15 @@ namespace Normalization
             AddAttributes(fd);
             frmbcnfinsteps.FDCreate(fd);
             MessageBox.Show("The new functional dependency has been added.", Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            var GridLeft = GridL;
-            var GridRight = GridR;
-            for (int I = 0; I <= GridLeft.RowCount - 1; I++)
+            for (int I = 0; I <= GridL.RowCount - 1; I++)
             {
-                GridLeft.Rows[I].Cells["colSelL"].Value = "";
-                GridRight.Rows[I].Cells["colSelR"].Value = "";
+                GridL.Rows[I].Cells["colSelL"].Value = "";
+                GridR.Rows[I].Cells["colSelR"].Value = "";
             }
             // After a successful add, the ticks are reset so another dependency can be entered
             // without reopening the dialog.
-            GridLeft.CurrentCell.Selected = false;
-            GridRight.CurrentCell.Selected = false;
+            GridL.CurrentCell.Selected = false;
+            GridR.CurrentCell.Selected = false;
             Update_txtFD();
         }
 
@@ -140,15 +136,13 @@ namespace Normalization
             {
                 MessageBox.Show("The new functional dependency has been added.", Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 frmmain.SaveOn();
-                var GridLeft = GridL;
-                var GridRight = GridR;
-                for (int I = 0; I <= GridLeft.RowCount - 1; I++)
+                for (int I = 0; I <= GridL.RowCount - 1; I++)
                 {
-                    GridLeft.Rows[I].Cells["colSelL"].Value = "";
-                    GridRight.Rows[I].Cells["colSelR"].Value = "";
+                    GridL.Rows[I].Cells["colSelL"].Value = "";
+                    GridR.Rows[I].Cells["colSelR"].Value = "";
                 }
-                GridLeft.CurrentCell.Selected = false;
-                GridRight.CurrentCell.Selected = false;
+                GridL.CurrentCell.Selected = false;
+                GridR.CurrentCell.Selected = false;
                 Update_txtFD();
             }
         }
@@ -187,83 +181,78 @@ namespace Normalization
 
         private void AddAttributes(FD fd)
         {
-            var GridLeft = GridL;
-            var GridRight = GridR;
-            for (int I = 0; I <= GridLeft.RowCount - 1; I++)
+            for (int I = 0; I <= GridL.RowCount - 1; I++)
             {
-                if (GridLeft.Rows[I].Cells["colSelL"].Value.ToString() == "√")
-                    fd.AddLeft(frmmain.AttrGetObject(GridLeft.Rows[I].Cells["colL"].Value.ToString()));
-                if (GridRight.Rows[I].Cells["colSelR"].Value.ToString() == "√")
-                    fd.AddRight(frmmain.AttrGetObject(GridRight.Rows[I].Cells["colR"].Value.ToString()));
+                if (GridL.Rows[I].Cells["colSelL"].Value.ToString() == "√")
+                    fd.AddLeft(frmmain.AttrGetObject(GridL.Rows[I].Cells["colL"].Value.ToString()));
+                if (GridR.Rows[I].Cells["colSelR"].Value.ToString() == "√")
+                    fd.AddRight(frmmain.AttrGetObject(GridR.Rows[I].Cells["colR"].Value.ToString()));
             }
         }
 
         private void frmFD_Load(object sender, EventArgs e)
         {
-            var GridLeft =  GridL;
-            var GridRight = GridR;
-
-            GridLeft.DoubleBuffered(true);
-            GridRight.DoubleBuffered(true);
+            GridL.DoubleBuffered(true);
+            GridR.DoubleBuffered(true);
             
-            GridLeft.Columns["colSelL"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            GridLeft.Columns["colL"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            GridRight.Columns["colSelR"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            GridRight.Columns["colR"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            GridL.Columns["colSelL"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            GridL.Columns["colL"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            GridR.Columns["colSelR"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            GridR.Columns["colR"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
             // Column widths scale by the designer ratios 50:152 out of 220. For example, a
             // 220-pixel grid gives 50 and 152, while a 330-pixel grid gives 75 and 228.
-            GridLeft.Columns["colSelL"].Width = GridLeft.Width * 50 / 220;
-            GridLeft.Columns["colL"].Width = GridLeft.Width * 152 / 220;
-            GridRight.Columns["colSelR"].Width = GridRight.Width * 50 / 220;
-            GridRight.Columns["colR"].Width = GridRight.Width * 152 / 220;
+            GridL.Columns["colSelL"].Width = GridL.Width * 50 / 220;
+            GridL.Columns["colL"].Width = GridL.Width * 152 / 220;
+            GridR.Columns["colSelR"].Width = GridR.Width * 50 / 220;
+            GridR.Columns["colR"].Width = GridR.Width * 152 / 220;
 
             foreach (var attr in attrList)
             {
-                GridLeft.Rows.Add();
-                GridLeft.Rows[GridLeft.RowCount - 1].Cells["colL"].Value = attr.Name;
-                GridLeft.Rows[GridLeft.RowCount - 1].Cells["colSelL"].Value = "";
+                GridL.Rows.Add();
+                GridL.Rows[GridL.RowCount - 1].Cells["colL"].Value = attr.Name;
+                GridL.Rows[GridL.RowCount - 1].Cells["colSelL"].Value = "";
                 if (fdEdit != null && fdEdit.GetLeft().Contains(attr))
-                    GridLeft.Rows[GridLeft.RowCount - 1].Cells["colSelL"].Value = "√";
-                GridRight.Rows.Add();
-                GridRight.Rows[GridRight.RowCount - 1].Cells["colR"].Value = attr.Name;
-                GridRight.Rows[GridRight.RowCount - 1].Cells["colSelR"].Value = "";
+                    GridL.Rows[GridL.RowCount - 1].Cells["colSelL"].Value = "√";
+                GridR.Rows.Add();
+                GridR.Rows[GridR.RowCount - 1].Cells["colR"].Value = attr.Name;
+                GridR.Rows[GridR.RowCount - 1].Cells["colSelR"].Value = "";
                 if (fdEdit != null && fdEdit.GetRight().Contains(attr))
-                    GridRight.Rows[GridRight.RowCount - 1].Cells["colSelR"].Value = "√";
+                    GridR.Rows[GridR.RowCount - 1].Cells["colSelR"].Value = "√";
             }
 
             // Sorting runs after all rows are filled. The loop below then scrolls to the first
             // ticked row, so when editing, an existing selection is in view.
-            GridLeft.Sort(GridLeft.Columns["colL"], ListSortDirection.Ascending);
+            GridL.Sort(GridL.Columns["colL"], ListSortDirection.Ascending);
             int I = 0;
-            for (; I < GridLeft.RowCount; I++)
-                if (GridLeft.Rows[I].Cells["colSelL"].Value.ToString() != "")
+            for (; I < GridL.RowCount; I++)
+                if (GridL.Rows[I].Cells["colSelL"].Value.ToString() != "")
                 {
-                    GridLeft.FirstDisplayedScrollingRowIndex = I;
+                    GridL.FirstDisplayedScrollingRowIndex = I;
                     break;
                 }
             // When nothing is ticked, as for a new dependency, the current cell falls back to row
-            // 0. This assumes attrList is not empty, since GridLeft[1, 0] needs a row.
-            if (I >= GridLeft.RowCount)
-                GridLeft.CurrentCell = GridLeft[1, 0];
+            // 0. This assumes attrList is not empty, since GridL[1, 0] needs a row.
+            if (I >= GridL.RowCount)
+                GridL.CurrentCell = GridL[1, 0];
             else
-                GridLeft.CurrentCell = GridLeft[1, I];
+                GridL.CurrentCell = GridL[1, I];
             // Setting CurrentCell also highlights the row. Clearing Selected keeps the gold
             // highlight from looking like a tick.
-            GridLeft.CurrentCell.Selected = false;
-            GridRight.Sort(GridRight.Columns["colR"], ListSortDirection.Ascending);
+            GridL.CurrentCell.Selected = false;
+            GridR.Sort(GridR.Columns["colR"], ListSortDirection.Ascending);
             I = 0;
-            for (; I < GridRight.RowCount; I++)
-                if (GridRight.Rows[I].Cells["colSelR"].Value.ToString() != "")
+            for (; I < GridR.RowCount; I++)
+                if (GridR.Rows[I].Cells["colSelR"].Value.ToString() != "")
                 {
-                    GridRight.FirstDisplayedScrollingRowIndex = I;
+                    GridR.FirstDisplayedScrollingRowIndex = I;
                     break;
                 }
-            if (I >= GridRight.RowCount)
-                GridRight.CurrentCell = GridRight[1, 0];
+            if (I >= GridR.RowCount)
+                GridR.CurrentCell = GridR[1, 0];
             else
-                GridRight.CurrentCell = GridRight[1, I];
-            GridRight.CurrentCell.Selected = false;
+                GridR.CurrentCell = GridR[1, I];
+            GridR.CurrentCell.Selected = false;
             
             Update_txtFD();
         }
