@@ -32,7 +32,15 @@ namespace Normalization
             // Keys are computed here for the full attribute set, and again by UpdateExcludedFD
             // before each decomposition, so FDs added, edited or deleted in this form count.
             keyList = frmmain.KeysGet(FDList, attrList, false);
+            ShowKeys();
 
+            // Names built from Relation.aa in this form start from the same point each time the
+            // form is opened.
+            Relation.aa = 0;
+        }
+
+        private void ShowKeys()
+        {
             var lKeys = new List<string>();
 
             foreach (var key in keyList)
@@ -41,10 +49,6 @@ namespace Normalization
             lKeys.Sort();
 
             txtKeys.Text = string.Join("   ", lKeys);
-
-            // Names built from Relation.aa in this form start from the same point each time the
-            // form is opened.
-            Relation.aa = 0;
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -663,7 +667,7 @@ namespace Normalization
         {
             keyList.Clear();
             keyList.AddRange(frmmain.KeysGet(FDList, attrList, false));
-            txtKeys.Text = string.Join("   ", keyList.Select(k => k.ToString()).OrderBy(k => k));
+            ShowKeys();
 
             foreach (var fd in FDList)
                 fd.Excluded = fd.IsTrivial;
